@@ -172,6 +172,7 @@ namespace InsertVideo
 
         private void cbMargins_SelectedIndexChanged(object sender, EventArgs e)
         {
+            m_settings.MarginState = cbMargins.SelectedIndex;
             switch (cbMargins.SelectedIndex)
             {
                 case 0:
@@ -195,7 +196,6 @@ namespace InsertVideo
                         break;
                     }
             }
-            m_settings.MarginState = cbMargins.SelectedIndex;
         }
 
         private void numericUpDown1_ValueChanged(object sender, EventArgs e)

@@ -188,6 +188,8 @@ namespace MelriVo.Common
         {
             m_link = link;
             vp = "";
+            other = false;
+            allowsautoplay = false;
             // 45 is one less than the start of the id part for this host form.
             if (m_link.StartsWith("http://video.google") && m_link.Length > 45)
             {

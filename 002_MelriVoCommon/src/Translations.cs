@@ -634,9 +634,8 @@ namespace MelriVo.Common
         /// </summary>
         public string ThanksTesters
 		{
-			// The getter decodes like every other property.
 			get { return HttpUtility.HtmlDecode(fr.GetIniValue(THANKS, TESTERS, "")); }
-            set { fr.SetIniValue(THANKS, TESTERS, value); }
+            set { fr.SetIniValue(THANKS, TESTERS, HttpUtility.HtmlEncode(value)); }
 		}
 		#endregion
 
