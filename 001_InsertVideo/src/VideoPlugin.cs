@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Net;
@@ -42,7 +43,7 @@ namespace InsertVideo
             else
             {
                 // The picture is a blank placeholder of the video's size.
-                System.Uri image;
+                Uri image;
                 using (Bitmap placeholder = new Bitmap(settings.Width, settings.Height))
                 {
                     image = content.Files.AddImage("video.png", placeholder, ImageFormat.Png);

@@ -60,7 +60,7 @@ namespace InsertVideo
 			this.txbxExamples.ReadOnly = true;
 			this.txbxExamples.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.txbxExamples.Size = new System.Drawing.Size(479, 388);
-			this.txbxExamples.TabIndex = 0;
+			this.txbxExamples.TabIndex = 1;
 			// 
 			// btnClose
 			// 
@@ -68,7 +68,7 @@ namespace InsertVideo
 			this.btnClose.Location = new System.Drawing.Point(416, 412);
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(75, 23);
-			this.btnClose.TabIndex = 1;
+			this.btnClose.TabIndex = 0;
 			this.btnClose.Text = "&Close";
 			this.btnClose.UseVisualStyleBackColor = true;
 			// 
