@@ -22,7 +22,7 @@ namespace WriterHost
             SupportsFeature embeds = args.Length > 0
                 ? (SupportsFeature)Enum.Parse(typeof(SupportsFeature), args[0], true)
                 : SupportsFeature.Unknown;
-            // An error in the plug-in is shown, as the host shows it, instead of ending the program.
+            // An error raised by the plug-in is shown in a message box instead of ending the program.
             Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e)
             {
                 MessageBox.Show(e.Exception.Message, "Writer");
