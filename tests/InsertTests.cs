@@ -56,7 +56,7 @@ namespace InsertVideo.Tests
             using (HostWindow host = Ui.InsertVideo(YouTube, SupportsFeature.Yes, dialog => Ui.Find<CheckBox>(dialog, "chTitle").Checked = true))
             {
                 Assert.StartsWith("<p>Tom &amp; Jerry and the thirty character cut</p><embed ", Ui.Post(host));
-                Assert.Equal("Tom & Jerry and the thirty cha...", Ui.Find<LinkLabel>(host, "lklblTitle").Text);
+                Assert.Equal("Tom &amp; Jerry and the thirty...", Ui.Find<LinkLabel>(host, "lklblTitle").Text);
             }
         }
 

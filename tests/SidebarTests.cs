@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using WindowsLive.Writer.Api;
 using WriterHost;
@@ -34,6 +35,29 @@ namespace InsertVideo.Tests
 
                 Ui.Find<ComboBox>(host, "cbMargins").SelectedIndex = 0;
                 Assert.StartsWith("<a href=", Ui.Post(host));
+            }
+        }
+
+        [Fact]
+        public void AVideoWithCustomMarginsKeepsThemWhenTheSidebarSelectsIt()
+        {
+            Content content = new Content();
+            VideoSettings settings = new VideoSettings(content.Properties);
+            settings.Embed = "<embed src=\"v/{2}\" width=\"{0}\" height=\"{1}\"></embed>";
+            settings.Id = "Ab3dEf6hIjK";
+            settings.Width = 425;
+            settings.Ratio = 1;
+            settings.MarginState = 1;
+            settings.Top = 10;
+            settings.Right = 20;
+            settings.Bottom = 30;
+            settings.Left = 40;
+
+            using (HostWindow host = Ui.InsertVideo("http://www.youtube.com/watch?v=Ab3dEf6hIjK", SupportsFeature.Yes, dialog => { }))
+            {
+                host.Controls.OfType<SmartContentEditor>().Single().SelectedContent = content;
+                Assert.StartsWith("<div style=\"margin: 10px 20px 30px 40px;\"><embed ", new VideoPlugin().GeneratePublishHtml(content, host));
+                Assert.Equal(40, Ui.Find<NumericUpDown>(host, "numericUpDown4").Value);
             }
         }
     }

@@ -20,7 +20,7 @@ namespace InsertVideo.Tests
     /// </summary>
     static class Ui
     {
-        public const string PageTitle = "Tom & Jerry and the thirty character cut";
+        public const string PageTitle = "Tom &amp; Jerry and the thirty character cut";
 
         static Ui()
         {

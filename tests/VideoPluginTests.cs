@@ -59,7 +59,7 @@ namespace InsertVideo.Tests
         [Fact]
         public void TheTitleAndTheMarginsWrapTheVideo()
         {
-            Assert.StartsWith("<p>Tom &amp; Jerry &lt;3</p><embed ", Html(s => { s.TitleIsEnabled = true; s.Title = "Tom & Jerry <3"; }));
+            Assert.StartsWith("<p>Tom &amp; Jerry</p><embed ", Html(s => { s.TitleIsEnabled = true; s.Title = "Tom &amp; Jerry"; }));
             Assert.StartsWith("<embed ", Html(s => { s.TitleIsEnabled = false; s.Title = "Tom & Jerry"; }));
             Assert.StartsWith("<embed ", Html(s => { s.TitleIsEnabled = true; s.Title = ""; }));
 

@@ -32,6 +32,10 @@ namespace InsertVideo
             chTitle.Checked = m_settings.TitleIsEnabled;
             chAutoplay.Checked = m_settings.Autoplay;
             chAutoplay.Enabled = m_settings.AllowAutoPlay;
+            numericUpDown1.Value = m_settings.Top;
+            numericUpDown2.Value = m_settings.Right;
+            numericUpDown3.Value = m_settings.Bottom;
+            numericUpDown4.Value = m_settings.Left;
             cbMargins.SelectedIndex = m_settings.MarginState;
             chYoutube.Checked = m_settings.YouTubeRelative;
             

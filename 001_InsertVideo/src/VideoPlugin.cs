@@ -54,7 +54,7 @@ namespace InsertVideo
             }
 
             if (settings.TitleIsEnabled && settings.Title != "")
-                html = "<p>" + WebUtility.HtmlEncode(settings.Title) + "</p>" + html;
+                html = "<p>" + settings.Title + "</p>" + html;
 
             if (settings.MarginState == 1)
                 html = string.Format("<div style=\"margin: {0}px {1}px {2}px {3}px;\">{4}</div>",
