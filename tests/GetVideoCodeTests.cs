@@ -38,6 +38,7 @@ namespace InsertVideo.Tests
         [Theory]
         [InlineData("http://www.example.com/watch?v=Ab3dEf6hIjK")]
         [InlineData("http://www.youtube.com/watch?v=")]
+        [InlineData("http://www.myvideo.de/watch")]
         [InlineData("http://channel9.msdn.com/Screencasts/Introduction.html")]
         public void ALinkOfNoSupportedSiteGivesNa(string link)
         {

@@ -76,7 +76,7 @@ namespace InsertVideo
             {
                 case 0:
                     chOpenNewWindow.Enabled = false;
-                    chAutoplay.Enabled = true;
+                    chAutoplay.Enabled = m_settings.AllowAutoPlay;
                     chTransparancy.Enabled = true;
                     chTitle.Enabled = true;
                     chYoutube.Enabled = true;
@@ -91,7 +91,7 @@ namespace InsertVideo
 
                 case 2:
                     chOpenNewWindow.Enabled = true;
-                    chAutoplay.Enabled = true;
+                    chAutoplay.Enabled = m_settings.AllowAutoPlay;
                     chTransparancy.Enabled = true;
                     chTitle.Enabled = true;
                     chYoutube.Enabled = true;
@@ -156,7 +156,7 @@ namespace InsertVideo
             "\nProvider: " + m_settings.Provider +
             "\nID: " + m_settings.Id +
             "\nWidth: " + m_settings.Width.ToString() +
-            "\nEmbed: " + m_settings.Embed.Substring(0, 50) +
+            "\nEmbed: " + m_settings.Embed.Substring(0, Math.Min(50, m_settings.Embed.Length)) +
             "\nLink: " + m_settings.Link +
             "\nOption: " + m_settings.Option.ToString() +
             "\nRatio: " + m_settings.Ratio.ToString() +
@@ -164,7 +164,7 @@ namespace InsertVideo
             "\nOpen New: " + m_settings.OpenNew.ToString() +
             "\nTransparency: " + m_settings.Transparency.ToString() +
             "\nTitle Enabled: " + m_settings.TitleIsEnabled.ToString() +
-            "\nFinal Embed: " + m_settings.FinalEmbedCode.Substring(0, 50);
+            "\nFinal Embed: " + m_settings.FinalEmbedCode.Substring(0, Math.Min(50, m_settings.FinalEmbedCode.Length));
             System.Windows.Forms.MessageBox.Show(message);
         }
 

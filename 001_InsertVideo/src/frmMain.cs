@@ -103,7 +103,8 @@ namespace InsertVideo
 					{ grpOptions.Size = new Size(209, 176); }
 
 					// This only ever turns autoplay off. After a provider that disallows it, the
-					// box stays disabled until an embed option is picked again.
+					// box stays disabled until an embed option is picked again for a provider that
+					// allows it.
 					if (!vc.AllowAutoPlay)
 					{
 						chAutoplay.Enabled = vc.AllowAutoPlay;
@@ -191,7 +192,7 @@ namespace InsertVideo
 				case 0:
 					//Embed full code
 					chOpenNewWindow.Enabled = false;
-					chAutoplay.Enabled = true;
+					chAutoplay.Enabled = vc == null || vc.AllowAutoPlay;
 					chTransparent.Enabled = true;
 					chTitle.Enabled = true;
 					chYouTube.Enabled = true;
@@ -208,7 +209,7 @@ namespace InsertVideo
                 case 2:
                     //Plugin decides
                     chOpenNewWindow.Enabled = true;
-                    chAutoplay.Enabled = true;
+                    chAutoplay.Enabled = vc == null || vc.AllowAutoPlay;
                     chTransparent.Enabled = true;
                     chTitle.Enabled = true;
                     chYouTube.Enabled = true;
@@ -220,6 +221,7 @@ namespace InsertVideo
 		{
 			frmHelp helpFile = new frmHelp();
 			helpFile.ShowDialog();
+			helpFile.Dispose();
 		}
 	}
 }

@@ -252,11 +252,11 @@ namespace MelriVo.Common
                 vp = "muveemix";
                 other = true;
             }
-            else if (m_link.StartsWith("http://www.myvideo.de") && m_link.Length > 22)
+            else if (m_link.StartsWith("http://www.myvideo.de") && m_link.Length > 28)
             {
                 vp = "myvideo";
             }
-            else if (m_link.StartsWith("http://myvideo.de") && m_link.Length > 22)
+            else if (m_link.StartsWith("http://myvideo.de") && m_link.Length > 24)
             {
                 vp = "myvideo";
                 other = true;
@@ -367,11 +367,11 @@ namespace MelriVo.Common
                             i++;
                             c = Convert.ToChar(Source.Substring(i, 1));
                         }
-                        break;
+                        return check.Trim();
                     }
                 }
             }
-            return check.Trim();
+            return string.Empty;
         }
     }
 }
