@@ -1,418 +1,254 @@
-using System.Collections.Generic;
-using System.Windows.Forms;
-using System.Drawing;
-using WindowsLive.Writer.Api;
+using System;
 
 namespace InsertVideo
 {
-    public partial class ContentEditor : SmartContentEditor
+    public partial class ContentEditor
     {
-        #region Windows Form Designer generated code
+        AssemblyInfo ai = new AssemblyInfo();
 
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary> 
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
+        public ContentEditor()
         {
-            // components stays null unless the designer adds container-owned components, so the
-            // check avoids a null dereference.
-            if (disposing && (components != null))
+            InitializeComponent();
+            lblCopyright.Text = ai.AssemblyCopyright;
+            lblPluginName.Text = string.Format("{0} v{1}", ai.AssemblyProduct, ai.AssemblyVersion);
+
+            SelectedContentChanged += ContentEditor_SelectedContentChanged;
+        }
+
+        void ContentEditor_SelectedContentChanged(object sender, EventArgs e)
+        {
+            m_content = SelectedContent;
+            m_settings = new VideoSettings(m_content.Properties);
+
+            ApplySettings();
+        }
+
+        void ApplySettings()
+        {
+            chOpenNewWindow.Checked = m_settings.OpenNew;
+            cbOptions.SelectedIndex = m_settings.Option;
+            cbOptions_SelectedIndexChanged(this, null);
+            chTransparancy.Checked = m_settings.Transparency;
+            chTitle.Checked = m_settings.TitleIsEnabled;
+            chAutoplay.Checked = m_settings.Autoplay;
+            chAutoplay.Enabled = m_settings.AllowAutoPlay;
+            numericUpDown1.Value = m_settings.Top;
+            numericUpDown2.Value = m_settings.Right;
+            numericUpDown3.Value = m_settings.Bottom;
+            numericUpDown4.Value = m_settings.Left;
+            cbMargins.SelectedIndex = m_settings.MarginState;
+            chYoutube.Checked = m_settings.YouTubeRelative;
+            
+            if (m_settings.Provider == "youtube")
             {
-                components.Dispose();
+                chYoutube.Visible = true;
             }
-            // Always reached so the base class can release its own resources whether or not
-            // disposing is true.
-            base.Dispose(disposing);
+            else
+            {
+                chYoutube.Visible = false;
+            }
+            
+            if (m_settings.Provider == "muveemix")
+            {
+                lklblTitle.Text = "MuveeMix Video";
+                chTitle.Enabled = false;
+            }
+            else
+            {
+                lklblTitle.Text = SetTitle(m_settings.Title);
+                chTitle.Enabled = true;
+            }
         }
 
-        #region Component Designer generated code
-
-        /// <summary> 
-        /// Required method for Designer support - do not modify 
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
+        string SetTitle(string origTitle)
         {
-            lblPluginName = new System.Windows.Forms.Label();
-            lblCopyright = new System.Windows.Forms.Label();
-            cbOptions = new System.Windows.Forms.ComboBox();
-            label1 = new System.Windows.Forms.Label();
-            chOpenNewWindow = new System.Windows.Forms.CheckBox();
-            linkBlog = new System.Windows.Forms.LinkLabel();
-            linkFeedback = new System.Windows.Forms.LinkLabel();
-            chTransparancy = new System.Windows.Forms.CheckBox();
-            chTitle = new System.Windows.Forms.CheckBox();
-            lklblTitle = new System.Windows.Forms.LinkLabel();
-            button1 = new System.Windows.Forms.Button();
-            chAutoplay = new System.Windows.Forms.CheckBox();
-            grpMargins = new System.Windows.Forms.GroupBox();
-            label3 = new System.Windows.Forms.Label();
-            label5 = new System.Windows.Forms.Label();
-            numericUpDown1 = new System.Windows.Forms.NumericUpDown();
-            label4 = new System.Windows.Forms.Label();
-            numericUpDown2 = new System.Windows.Forms.NumericUpDown();
-            numericUpDown3 = new System.Windows.Forms.NumericUpDown();
-            label2 = new System.Windows.Forms.Label();
-            numericUpDown4 = new System.Windows.Forms.NumericUpDown();
-            label6 = new System.Windows.Forms.Label();
-            cbMargins = new System.Windows.Forms.ComboBox();
-            chYoutube = new System.Windows.Forms.CheckBox();
-            grpMargins.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown4)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // lblPluginName
-            // 
-            lblPluginName.AutoSize = true;
-            lblPluginName.Location = new System.Drawing.Point(4, 346);
-            lblPluginName.Name = "lblPluginName";
-            lblPluginName.Size = new System.Drawing.Size(82, 13);
-            lblPluginName.TabIndex = 0;
-            lblPluginName.Text = "Name + Version";
-            // 
-            // lblCopyright
-            // 
-            lblCopyright.AutoSize = true;
-            lblCopyright.Location = new System.Drawing.Point(4, 362);
-            lblCopyright.Name = "lblCopyright";
-            lblCopyright.Size = new System.Drawing.Size(51, 13);
-            lblCopyright.TabIndex = 1;
-            lblCopyright.Text = "Copyright";
-            // 
-            // cbOptions
-            // 
-            cbOptions.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cbOptions.FormattingEnabled = true;
-            cbOptions.Items.AddRange(new object[] {
-            "Embed Full Video",
-            "Image + Link",
-            "Plugin Decides"});
-            cbOptions.Location = new System.Drawing.Point(6, 57);
-            cbOptions.Name = "cbOptions";
-            cbOptions.Size = new System.Drawing.Size(128, 21);
-            cbOptions.TabIndex = 2;
-            cbOptions.SelectedIndexChanged += new System.EventHandler(cbOptions_SelectedIndexChanged);
-            // 
-            // label1
-            // 
-            label1.AutoSize = true;
-            label1.Location = new System.Drawing.Point(3, 38);
-            label1.Name = "label1";
-            label1.Size = new System.Drawing.Size(67, 13);
-            label1.TabIndex = 3;
-            label1.Text = "Embed style:";
-            // 
-            // chOpenNewWindow
-            // 
-            chOpenNewWindow.AutoSize = true;
-            chOpenNewWindow.Location = new System.Drawing.Point(6, 92);
-            chOpenNewWindow.Name = "chOpenNewWindow";
-            chOpenNewWindow.Size = new System.Drawing.Size(144, 17);
-            chOpenNewWindow.TabIndex = 4;
-            chOpenNewWindow.Text = "&Open link in new window";
-            chOpenNewWindow.UseVisualStyleBackColor = true;
-            chOpenNewWindow.Click += new System.EventHandler(chOpenNewWindow_Click);
-            // 
-            // linkBlog
-            // 
-            linkBlog.AutoSize = true;
-            linkBlog.Location = new System.Drawing.Point(5, 396);
-            linkBlog.Name = "linkBlog";
-            linkBlog.Size = new System.Drawing.Size(65, 13);
-            linkBlog.TabIndex = 13;
-            linkBlog.TabStop = true;
-            linkBlog.Text = "Visit my blog";
-            linkBlog.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(linkBlog_LinkClicked);
-            // 
-            // linkFeedback
-            // 
-            linkFeedback.AutoSize = true;
-            linkFeedback.Location = new System.Drawing.Point(4, 378);
-            linkFeedback.Name = "linkFeedback";
-            linkFeedback.Size = new System.Drawing.Size(92, 13);
-            linkFeedback.TabIndex = 12;
-            linkFeedback.TabStop = true;
-            linkFeedback.Text = "Send Feedback...";
-            linkFeedback.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(linkFeedback_LinkClicked);
-            // 
-            // chTransparancy
-            // 
-            chTransparancy.AutoSize = true;
-            chTransparancy.Location = new System.Drawing.Point(6, 115);
-            chTransparancy.Name = "chTransparancy";
-            chTransparancy.Size = new System.Drawing.Size(152, 17);
-            chTransparancy.TabIndex = 14;
-            chTransparancy.Text = "Enable &video transparancy";
-            chTransparancy.UseVisualStyleBackColor = true;
-            chTransparancy.Click += new System.EventHandler(chTransparancy_Click);
-            // 
-            // chTitle
-            // 
-            chTitle.AutoSize = true;
-            chTitle.Location = new System.Drawing.Point(6, 138);
-            chTitle.Name = "chTitle";
-            chTitle.Size = new System.Drawing.Size(131, 17);
-            chTitle.TabIndex = 15;
-            chTitle.Text = "Include &title with video";
-            chTitle.UseVisualStyleBackColor = true;
-            chTitle.Click += new System.EventHandler(chTitle_Click);
-            // 
-            // lklblTitle
-            // 
-            lklblTitle.AutoEllipsis = true;
-            lklblTitle.AutoSize = true;
-            lklblTitle.Location = new System.Drawing.Point(4, 12);
-            lklblTitle.Name = "lklblTitle";
-            lklblTitle.Size = new System.Drawing.Size(55, 13);
-            lklblTitle.TabIndex = 16;
-            lklblTitle.TabStop = true;
-            lklblTitle.Text = "linkLabel1";
-            lklblTitle.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(lklblTitle_LinkClicked);
-            // 
-            // button1
-            // 
-            button1.Location = new System.Drawing.Point(110, 429);
-            button1.Name = "button1";
-            button1.Size = new System.Drawing.Size(75, 23);
-            button1.TabIndex = 17;
-            button1.Text = "Debug";
-            button1.UseVisualStyleBackColor = true;
-            button1.Visible = false;
-            // 
-            // chAutoplay
-            // 
-            chAutoplay.AutoSize = true;
-            chAutoplay.Location = new System.Drawing.Point(6, 161);
-            chAutoplay.Name = "chAutoplay";
-            chAutoplay.Size = new System.Drawing.Size(144, 17);
-            chAutoplay.TabIndex = 18;
-            chAutoplay.Text = "Set the video to &autoplay";
-            chAutoplay.UseVisualStyleBackColor = true;
-            chAutoplay.CheckedChanged += new System.EventHandler(chAutoplay_CheckedChanged);
-            // 
-            // grpMargins
-            // 
-            grpMargins.Controls.Add(label3);
-            grpMargins.Controls.Add(label5);
-            grpMargins.Controls.Add(numericUpDown1);
-            grpMargins.Controls.Add(label4);
-            grpMargins.Controls.Add(numericUpDown2);
-            grpMargins.Controls.Add(numericUpDown3);
-            grpMargins.Controls.Add(label2);
-            grpMargins.Controls.Add(numericUpDown4);
-            grpMargins.Location = new System.Drawing.Point(6, 260);
-            grpMargins.Name = "grpMargins";
-            grpMargins.Size = new System.Drawing.Size(179, 70);
-            grpMargins.TabIndex = 21;
-            grpMargins.TabStop = false;
-            grpMargins.Visible = false;
-            // 
-            // label3
-            // 
-            label3.AutoSize = true;
-            label3.Location = new System.Drawing.Point(6, 15);
-            label3.Name = "label3";
-            label3.Size = new System.Drawing.Size(26, 13);
-            label3.TabIndex = 8;
-            label3.Text = "Top";
-            // 
-            // label5
-            // 
-            label5.AutoSize = true;
-            label5.Location = new System.Drawing.Point(129, 15);
-            label5.Name = "label5";
-            label5.Size = new System.Drawing.Size(25, 13);
-            label5.TabIndex = 10;
-            label5.Text = "Left";
-            // 
-            // numericUpDown1
-            // 
-            numericUpDown1.Increment = new decimal(new int[] {
-            5,
-            0,
-            0,
-            0});
-            numericUpDown1.Location = new System.Drawing.Point(11, 34);
-            numericUpDown1.Name = "numericUpDown1";
-            numericUpDown1.Size = new System.Drawing.Size(33, 20);
-            numericUpDown1.TabIndex = 2;
-            numericUpDown1.ValueChanged += new System.EventHandler(numericUpDown1_ValueChanged);
-            // 
-            // label4
-            // 
-            label4.AutoSize = true;
-            label4.Location = new System.Drawing.Point(47, 15);
-            label4.Name = "label4";
-            label4.Size = new System.Drawing.Size(32, 13);
-            label4.TabIndex = 9;
-            label4.Text = "Right";
-            // 
-            // numericUpDown2
-            // 
-            numericUpDown2.Increment = new decimal(new int[] {
-            5,
-            0,
-            0,
-            0});
-            numericUpDown2.Location = new System.Drawing.Point(50, 34);
-            numericUpDown2.Name = "numericUpDown2";
-            numericUpDown2.Size = new System.Drawing.Size(33, 20);
-            numericUpDown2.TabIndex = 3;
-            numericUpDown2.ValueChanged += new System.EventHandler(numericUpDown2_ValueChanged);
-            // 
-            // numericUpDown3
-            // 
-            numericUpDown3.Increment = new decimal(new int[] {
-            5,
-            0,
-            0,
-            0});
-            numericUpDown3.Location = new System.Drawing.Point(90, 34);
-            numericUpDown3.Name = "numericUpDown3";
-            numericUpDown3.Size = new System.Drawing.Size(33, 20);
-            numericUpDown3.TabIndex = 4;
-            numericUpDown3.ValueChanged += new System.EventHandler(numericUpDown3_ValueChanged);
-            // 
-            // label2
-            // 
-            label2.AutoSize = true;
-            label2.Location = new System.Drawing.Point(87, 15);
-            label2.Name = "label2";
-            label2.Size = new System.Drawing.Size(40, 13);
-            label2.TabIndex = 7;
-            label2.Text = "Bottom";
-            // 
-            // numericUpDown4
-            // 
-            numericUpDown4.Increment = new decimal(new int[] {
-            5,
-            0,
-            0,
-            0});
-            numericUpDown4.Location = new System.Drawing.Point(132, 34);
-            numericUpDown4.Name = "numericUpDown4";
-            numericUpDown4.Size = new System.Drawing.Size(33, 20);
-            numericUpDown4.TabIndex = 5;
-            numericUpDown4.ValueChanged += new System.EventHandler(numericUpDown4_ValueChanged);
-            // 
-            // label6
-            // 
-            label6.AutoSize = true;
-            label6.Location = new System.Drawing.Point(8, 217);
-            label6.Name = "label6";
-            label6.Size = new System.Drawing.Size(47, 13);
-            label6.TabIndex = 20;
-            label6.Text = "Margins:";
-            // 
-            // cbMargins
-            // 
-            cbMargins.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            cbMargins.FormattingEnabled = true;
-            cbMargins.Items.AddRange(new object[] {
-            "No Margins",
-            "Custom Margins"});
-            cbMargins.Location = new System.Drawing.Point(11, 236);
-            cbMargins.Name = "cbMargins";
-            cbMargins.Size = new System.Drawing.Size(166, 21);
-            cbMargins.TabIndex = 19;
-            cbMargins.SelectedIndexChanged += new System.EventHandler(cbMargins_SelectedIndexChanged);
-            // 
-            // chYoutube
-            // 
-            chYoutube.AutoSize = true;
-            chYoutube.Location = new System.Drawing.Point(6, 184);
-            chYoutube.Name = "chYoutube";
-            chYoutube.Size = new System.Drawing.Size(200, 17);
-            chYoutube.TabIndex = 22;
-            chYoutube.Text = "Include the &YouTube Related videos";
-            chYoutube.UseVisualStyleBackColor = true;
-            chYoutube.CheckedChanged += new System.EventHandler(chYoutube_CheckedChanged);
-            // 
-            // ContentEditor
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(chYoutube);
-            this.Controls.Add(grpMargins);
-            this.Controls.Add(label6);
-            this.Controls.Add(cbMargins);
-            this.Controls.Add(chAutoplay);
-            this.Controls.Add(button1);
-            this.Controls.Add(lklblTitle);
-            this.Controls.Add(chTitle);
-            this.Controls.Add(chTransparancy);
-            this.Controls.Add(linkBlog);
-            this.Controls.Add(linkFeedback);
-            this.Controls.Add(chOpenNewWindow);
-            this.Controls.Add(label1);
-            this.Controls.Add(cbOptions);
-            this.Controls.Add(lblCopyright);
-            this.Controls.Add(lblPluginName);
-            this.Name = "ContentEditor";
-            this.Size = new System.Drawing.Size(214, 455);
-            grpMargins.ResumeLayout(false);
-            grpMargins.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown4)).EndInit();
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            if (origTitle.Length > 30)
+            {
+                return origTitle.Substring(0, 30) + "...";
+            }
 
+            return origTitle;
         }
 
-        /// <summary>
-        /// Controls the designer creates and lays out; the Designer.cs partial wires their events
-        /// and keeps them in step with m_settings.
-        /// </summary>
-        private System.Windows.Forms.Label lblPluginName;
-        private global::System.Windows.Forms.Label lblCopyright;
-        private global::System.Windows.Forms.ComboBox cbOptions;
-        private global::System.Windows.Forms.Label label1;
-        private global::System.Windows.Forms.CheckBox chOpenNewWindow;
-        private global::System.Windows.Forms.LinkLabel linkBlog;
-        private global::System.Windows.Forms.LinkLabel linkFeedback;
-        private global::System.Windows.Forms.CheckBox chTransparancy;
-        private global::System.Windows.Forms.CheckBox chTitle;
-        private global::System.Windows.Forms.LinkLabel lklblTitle;
-        private global::System.Windows.Forms.Button button1;
-        private global::System.Windows.Forms.CheckBox chAutoplay;
-        private global::System.Windows.Forms.GroupBox grpMargins;
-        private global::System.Windows.Forms.Label label3;
-        private global::System.Windows.Forms.Label label5;
-        private global::System.Windows.Forms.NumericUpDown numericUpDown1;
-        private global::System.Windows.Forms.Label label4;
-        private global::System.Windows.Forms.NumericUpDown numericUpDown2;
-        private global::System.Windows.Forms.NumericUpDown numericUpDown3;
-        private global::System.Windows.Forms.Label label2;
-        private global::System.Windows.Forms.NumericUpDown numericUpDown4;
-        private global::System.Windows.Forms.Label label6;
-        private global::System.Windows.Forms.ComboBox cbMargins;
-        private global::System.Windows.Forms.CheckBox chYoutube;
+        private void cbOptions_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            switch (cbOptions.SelectedIndex)
+            {
+                case 0:
+                    chOpenNewWindow.Enabled = false;
+                    chAutoplay.Enabled = m_settings.AllowAutoPlay;
+                    chTransparancy.Enabled = true;
+                    chTitle.Enabled = true;
+                    chYoutube.Enabled = true;
+                    break;
+                 case 1:
+                    chOpenNewWindow.Enabled = true;
+                    chAutoplay.Enabled = false;
+                    chTransparancy.Enabled = false;
+                    chTitle.Enabled = true;
+                    chYoutube.Enabled = false;
+                    break;
 
-        #endregion
-        #endregion
+                case 2:
+                    chOpenNewWindow.Enabled = true;
+                    chAutoplay.Enabled = m_settings.AllowAutoPlay;
+                    chTransparancy.Enabled = true;
+                    chTitle.Enabled = true;
+                    chYoutube.Enabled = true;
+                    break;
+            }
 
-        /// <summary>
-        /// Null until SelectedContentChanged first fires, so every change handler assumes a
-        /// selection has already been applied.
-        /// </summary>
-        private VideoSettings m_settings;
-        /// <summary>
-        /// The selected smart content whose Properties back m_settings; replaced on each selection
-        /// change.
-        /// </summary>
-        private ISmartContent m_content;
+            m_settings.Option = cbOptions.SelectedIndex;
+            OnContentEdited();
+        }
+
+        private void chOpenNewWindow_Click(object sender, EventArgs e)
+        {
+            m_settings.OpenNew = chOpenNewWindow.Checked;
+            OnContentEdited();
+        }
+
+        private void linkFeedback_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process process = new System.Diagnostics.Process();
+            process.StartInfo.UseShellExecute = true;
+            process.StartInfo.FileName = "mailto:feedback@plugin-author.example?Subject=Feedback from Video Plugin";
+            process.Start();
+        }
+
+        private void linkBlog_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process process = new System.Diagnostics.Process();
+            process.StartInfo.UseShellExecute = true;
+            process.StartInfo.FileName = "http://blog.plugin-author.example/";
+            process.Start();
+        }
+
+        private void chTransparancy_Click(object sender, EventArgs e)
+        {
+            m_settings.Transparency = chTransparancy.Checked;
+            OnContentEdited();
+        }
+
+        private void lklblTitle_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process process = new System.Diagnostics.Process();
+            process.StartInfo.UseShellExecute = true;
+            process.StartInfo.FileName = m_settings.Link;
+            process.Start();
+        }
+
+        private void chTitle_Click(object sender, EventArgs e)
+        {
+            m_settings.TitleIsEnabled = chTitle.Checked;
+            OnContentEdited();
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            string message = "Default Width: " + m_settings.DefaultWidth.ToString() +
+            "\nIs Enabled: " + m_settings.IsEnabled.ToString() +
+            "\nDefault Option: " + m_settings.DefaultOption.ToString() +
+            "\nDefault Open: " + m_settings.DefaultOpen.ToString() +
+            "\nTransparency: " + m_settings.DefaultTransparancySetting.ToString() +
+            "\nDefault Title: " + m_settings.DefaultTitleIsEnabled +
+            "\nPreview: " + m_settings.Preview.ToString() +
+            "\nProvider: " + m_settings.Provider +
+            "\nID: " + m_settings.Id +
+            "\nWidth: " + m_settings.Width.ToString() +
+            "\nEmbed: " + m_settings.Embed.Substring(0, Math.Min(50, m_settings.Embed.Length)) +
+            "\nLink: " + m_settings.Link +
+            "\nOption: " + m_settings.Option.ToString() +
+            "\nRatio: " + m_settings.Ratio.ToString() +
+            "\nTitle: " + m_settings.Title +
+            "\nOpen New: " + m_settings.OpenNew.ToString() +
+            "\nTransparency: " + m_settings.Transparency.ToString() +
+            "\nTitle Enabled: " + m_settings.TitleIsEnabled.ToString() +
+            "\nFinal Embed: " + m_settings.FinalEmbedCode.Substring(0, Math.Min(50, m_settings.FinalEmbedCode.Length));
+            System.Windows.Forms.MessageBox.Show(message);
+        }
+
+        private void chAutoplay_CheckedChanged(object sender, EventArgs e)
+        {
+            m_settings.Autoplay = chAutoplay.Checked;
+            OnContentEdited();
+        }
+
+        private void cbMargins_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            m_settings.MarginState = cbMargins.SelectedIndex;
+            switch (cbMargins.SelectedIndex)
+            {
+                case 0:
+                    {
+                        grpMargins.Visible = false;
+                        m_settings.Top = 0;
+                        m_settings.Left = 0;
+                        m_settings.Bottom = 0;
+                        m_settings.Right = 0;
+                        OnContentEdited();
+                        break;
+                    }
+                case 1:
+                    {
+                        grpMargins.Visible = true;
+                        ChangeMargin(numericUpDown1, 1);
+                        ChangeMargin(numericUpDown2, 2);
+                        ChangeMargin(numericUpDown3, 3);
+                        ChangeMargin(numericUpDown4, 4);
+                        OnContentEdited();
+                        break;
+                    }
+            }
+        }
+
+        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        {
+            ChangeMargin(numericUpDown1, 1);
+            OnContentEdited();
+        }
+
+        void ChangeMargin(System.Windows.Forms.NumericUpDown nup, int p)
+        {
+            switch (p)
+            {
+                case 1:
+                    m_settings.Top = (int)nup.Value;
+                    break;
+                case 2:
+                    m_settings.Right = (int)nup.Value;
+                    break;
+                case 3:
+                    m_settings.Bottom = (int)nup.Value;
+                    break;
+                case 4:
+                    m_settings.Left = (int)nup.Value;
+                    break;
+            }
+        }
+
+        private void numericUpDown2_ValueChanged(object sender, EventArgs e)
+        {
+            ChangeMargin(numericUpDown2, 2);
+            OnContentEdited();
+        }
+
+        private void numericUpDown3_ValueChanged(object sender, EventArgs e)
+        {
+            ChangeMargin(numericUpDown3, 3);
+            OnContentEdited();
+        }
+
+        private void numericUpDown4_ValueChanged(object sender, EventArgs e)
+        {
+            ChangeMargin(numericUpDown4, 4);
+            OnContentEdited();
+        }
+
+        private void chYoutube_CheckedChanged(object sender, EventArgs e)
+        {
+            m_settings.YouTubeRelative = chYoutube.Checked;
+            OnContentEdited();
+        }
     }
-    
-
 }
