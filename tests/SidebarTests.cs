@@ -26,10 +26,10 @@ namespace InsertVideo.Tests
 
                 Ui.Find<ComboBox>(host, "cbMargins").SelectedIndex = 1;
                 Assert.StartsWith("<div style=\"margin: 0px 0px 0px 0px;\"><embed ", Ui.Post(host));
-                Ui.Find<NumericUpDown>(host, "numericUpDown1").Value = 5;
-                Ui.Find<NumericUpDown>(host, "numericUpDown2").Value = 10;
-                Ui.Find<NumericUpDown>(host, "numericUpDown3").Value = 15;
-                Ui.Find<NumericUpDown>(host, "numericUpDown4").Value = 20;
+                Ui.Find<NumericUpDown>(host, "nudTop").Value = 5;
+                Ui.Find<NumericUpDown>(host, "nudRight").Value = 10;
+                Ui.Find<NumericUpDown>(host, "nudBottom").Value = 15;
+                Ui.Find<NumericUpDown>(host, "nudLeft").Value = 20;
                 Ui.Find<ComboBox>(host, "cbOptions").SelectedIndex = 1;
                 Assert.Matches("^<div style=\"margin: 5px 10px 15px 20px;\"><a href=\"http://www.youtube.com/watch\\?v=Ab3dEf6hIjK\"><img ", Ui.Post(host));
 
@@ -57,7 +57,7 @@ namespace InsertVideo.Tests
             {
                 host.Controls.OfType<SmartContentEditor>().Single().SelectedContent = content;
                 Assert.StartsWith("<div style=\"margin: 10px 20px 30px 40px;\"><embed ", new VideoPlugin().GeneratePublishHtml(content, host));
-                Assert.Equal(40, Ui.Find<NumericUpDown>(host, "numericUpDown4").Value);
+                Assert.Equal(40, Ui.Find<NumericUpDown>(host, "nudLeft").Value);
             }
         }
     }

@@ -49,25 +49,25 @@ namespace InsertVideo
             chTransparancy = new System.Windows.Forms.CheckBox();
             chTitle = new System.Windows.Forms.CheckBox();
             lklblTitle = new System.Windows.Forms.LinkLabel();
-            button1 = new System.Windows.Forms.Button();
+            btnDebug = new System.Windows.Forms.Button();
             chAutoplay = new System.Windows.Forms.CheckBox();
             grpMargins = new System.Windows.Forms.GroupBox();
             label3 = new System.Windows.Forms.Label();
             label5 = new System.Windows.Forms.Label();
-            numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+            nudTop = new System.Windows.Forms.NumericUpDown();
             label4 = new System.Windows.Forms.Label();
-            numericUpDown2 = new System.Windows.Forms.NumericUpDown();
-            numericUpDown3 = new System.Windows.Forms.NumericUpDown();
+            nudRight = new System.Windows.Forms.NumericUpDown();
+            nudBottom = new System.Windows.Forms.NumericUpDown();
             label2 = new System.Windows.Forms.Label();
-            numericUpDown4 = new System.Windows.Forms.NumericUpDown();
+            nudLeft = new System.Windows.Forms.NumericUpDown();
             label6 = new System.Windows.Forms.Label();
             cbMargins = new System.Windows.Forms.ComboBox();
             chYoutube = new System.Windows.Forms.CheckBox();
             grpMargins.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(nudTop)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(nudRight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(nudBottom)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(nudLeft)).BeginInit();
             this.SuspendLayout();
             // 
             // lblPluginName
@@ -178,15 +178,15 @@ namespace InsertVideo
             lklblTitle.Text = "linkLabel1";
             lklblTitle.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(lklblTitle_LinkClicked);
             // 
-            // button1
+            // btnDebug
             // 
-            button1.Location = new System.Drawing.Point(110, 429);
-            button1.Name = "button1";
-            button1.Size = new System.Drawing.Size(75, 23);
-            button1.TabIndex = 17;
-            button1.Text = "Debug";
-            button1.UseVisualStyleBackColor = true;
-            button1.Visible = false;
+            btnDebug.Location = new System.Drawing.Point(110, 429);
+            btnDebug.Name = "btnDebug";
+            btnDebug.Size = new System.Drawing.Size(75, 23);
+            btnDebug.TabIndex = 17;
+            btnDebug.Text = "Debug";
+            btnDebug.UseVisualStyleBackColor = true;
+            btnDebug.Visible = false;
             // 
             // chAutoplay
             // 
@@ -203,12 +203,12 @@ namespace InsertVideo
             // 
             grpMargins.Controls.Add(label3);
             grpMargins.Controls.Add(label5);
-            grpMargins.Controls.Add(numericUpDown1);
+            grpMargins.Controls.Add(nudTop);
             grpMargins.Controls.Add(label4);
-            grpMargins.Controls.Add(numericUpDown2);
-            grpMargins.Controls.Add(numericUpDown3);
+            grpMargins.Controls.Add(nudRight);
+            grpMargins.Controls.Add(nudBottom);
             grpMargins.Controls.Add(label2);
-            grpMargins.Controls.Add(numericUpDown4);
+            grpMargins.Controls.Add(nudLeft);
             grpMargins.Location = new System.Drawing.Point(6, 260);
             grpMargins.Name = "grpMargins";
             grpMargins.Size = new System.Drawing.Size(179, 70);
@@ -234,18 +234,18 @@ namespace InsertVideo
             label5.TabIndex = 10;
             label5.Text = "Left";
             // 
-            // numericUpDown1
+            // nudTop
             // 
-            numericUpDown1.Increment = new decimal(new int[] {
+            nudTop.Increment = new decimal(new int[] {
             5,
             0,
             0,
             0});
-            numericUpDown1.Location = new System.Drawing.Point(11, 34);
-            numericUpDown1.Name = "numericUpDown1";
-            numericUpDown1.Size = new System.Drawing.Size(33, 20);
-            numericUpDown1.TabIndex = 2;
-            numericUpDown1.ValueChanged += new System.EventHandler(numericUpDown1_ValueChanged);
+            nudTop.Location = new System.Drawing.Point(11, 34);
+            nudTop.Name = "nudTop";
+            nudTop.Size = new System.Drawing.Size(33, 20);
+            nudTop.TabIndex = 2;
+            nudTop.ValueChanged += new System.EventHandler(nudTop_ValueChanged);
             // 
             // label4
             // 
@@ -256,31 +256,31 @@ namespace InsertVideo
             label4.TabIndex = 9;
             label4.Text = "Right";
             // 
-            // numericUpDown2
+            // nudRight
             // 
-            numericUpDown2.Increment = new decimal(new int[] {
+            nudRight.Increment = new decimal(new int[] {
             5,
             0,
             0,
             0});
-            numericUpDown2.Location = new System.Drawing.Point(50, 34);
-            numericUpDown2.Name = "numericUpDown2";
-            numericUpDown2.Size = new System.Drawing.Size(33, 20);
-            numericUpDown2.TabIndex = 3;
-            numericUpDown2.ValueChanged += new System.EventHandler(numericUpDown2_ValueChanged);
+            nudRight.Location = new System.Drawing.Point(50, 34);
+            nudRight.Name = "nudRight";
+            nudRight.Size = new System.Drawing.Size(33, 20);
+            nudRight.TabIndex = 3;
+            nudRight.ValueChanged += new System.EventHandler(nudRight_ValueChanged);
             // 
-            // numericUpDown3
+            // nudBottom
             // 
-            numericUpDown3.Increment = new decimal(new int[] {
+            nudBottom.Increment = new decimal(new int[] {
             5,
             0,
             0,
             0});
-            numericUpDown3.Location = new System.Drawing.Point(90, 34);
-            numericUpDown3.Name = "numericUpDown3";
-            numericUpDown3.Size = new System.Drawing.Size(33, 20);
-            numericUpDown3.TabIndex = 4;
-            numericUpDown3.ValueChanged += new System.EventHandler(numericUpDown3_ValueChanged);
+            nudBottom.Location = new System.Drawing.Point(90, 34);
+            nudBottom.Name = "nudBottom";
+            nudBottom.Size = new System.Drawing.Size(33, 20);
+            nudBottom.TabIndex = 4;
+            nudBottom.ValueChanged += new System.EventHandler(nudBottom_ValueChanged);
             // 
             // label2
             // 
@@ -291,18 +291,18 @@ namespace InsertVideo
             label2.TabIndex = 7;
             label2.Text = "Bottom";
             // 
-            // numericUpDown4
+            // nudLeft
             // 
-            numericUpDown4.Increment = new decimal(new int[] {
+            nudLeft.Increment = new decimal(new int[] {
             5,
             0,
             0,
             0});
-            numericUpDown4.Location = new System.Drawing.Point(132, 34);
-            numericUpDown4.Name = "numericUpDown4";
-            numericUpDown4.Size = new System.Drawing.Size(33, 20);
-            numericUpDown4.TabIndex = 5;
-            numericUpDown4.ValueChanged += new System.EventHandler(numericUpDown4_ValueChanged);
+            nudLeft.Location = new System.Drawing.Point(132, 34);
+            nudLeft.Name = "nudLeft";
+            nudLeft.Size = new System.Drawing.Size(33, 20);
+            nudLeft.TabIndex = 5;
+            nudLeft.ValueChanged += new System.EventHandler(nudLeft_ValueChanged);
             // 
             // label6
             // 
@@ -346,7 +346,7 @@ namespace InsertVideo
             this.Controls.Add(label6);
             this.Controls.Add(cbMargins);
             this.Controls.Add(chAutoplay);
-            this.Controls.Add(button1);
+            this.Controls.Add(btnDebug);
             this.Controls.Add(lklblTitle);
             this.Controls.Add(chTitle);
             this.Controls.Add(chTransparancy);
@@ -361,10 +361,10 @@ namespace InsertVideo
             this.Size = new System.Drawing.Size(214, 455);
             grpMargins.ResumeLayout(false);
             grpMargins.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(numericUpDown4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(nudTop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(nudRight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(nudBottom)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(nudLeft)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -384,17 +384,17 @@ namespace InsertVideo
         private global::System.Windows.Forms.CheckBox chTransparancy;
         private global::System.Windows.Forms.CheckBox chTitle;
         private global::System.Windows.Forms.LinkLabel lklblTitle;
-        private global::System.Windows.Forms.Button button1;
+        private global::System.Windows.Forms.Button btnDebug;
         private global::System.Windows.Forms.CheckBox chAutoplay;
         private global::System.Windows.Forms.GroupBox grpMargins;
         private global::System.Windows.Forms.Label label3;
         private global::System.Windows.Forms.Label label5;
-        private global::System.Windows.Forms.NumericUpDown numericUpDown1;
+        private global::System.Windows.Forms.NumericUpDown nudTop;
         private global::System.Windows.Forms.Label label4;
-        private global::System.Windows.Forms.NumericUpDown numericUpDown2;
-        private global::System.Windows.Forms.NumericUpDown numericUpDown3;
+        private global::System.Windows.Forms.NumericUpDown nudRight;
+        private global::System.Windows.Forms.NumericUpDown nudBottom;
         private global::System.Windows.Forms.Label label2;
-        private global::System.Windows.Forms.NumericUpDown numericUpDown4;
+        private global::System.Windows.Forms.NumericUpDown nudLeft;
         private global::System.Windows.Forms.Label label6;
         private global::System.Windows.Forms.ComboBox cbMargins;
         private global::System.Windows.Forms.CheckBox chYoutube;

@@ -32,10 +32,10 @@ namespace InsertVideo
             chTitle.Checked = m_settings.TitleIsEnabled;
             chAutoplay.Checked = m_settings.Autoplay;
             chAutoplay.Enabled = m_settings.AllowAutoPlay;
-            numericUpDown1.Value = m_settings.Top;
-            numericUpDown2.Value = m_settings.Right;
-            numericUpDown3.Value = m_settings.Bottom;
-            numericUpDown4.Value = m_settings.Left;
+            nudTop.Value = m_settings.Top;
+            nudRight.Value = m_settings.Right;
+            nudBottom.Value = m_settings.Bottom;
+            nudLeft.Value = m_settings.Left;
             cbMargins.SelectedIndex = m_settings.MarginState;
             chYoutube.Checked = m_settings.YouTubeRelative;
             
@@ -144,7 +144,7 @@ namespace InsertVideo
             OnContentEdited();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnDebug_Click(object sender, EventArgs e)
         {
             string message = "Default Width: " + m_settings.DefaultWidth.ToString() +
             "\nIs Enabled: " + m_settings.IsEnabled.ToString() +
@@ -192,25 +192,25 @@ namespace InsertVideo
                 case 1:
                     {
                         grpMargins.Visible = true;
-                        ChangeMargin(numericUpDown1, 1);
-                        ChangeMargin(numericUpDown2, 2);
-                        ChangeMargin(numericUpDown3, 3);
-                        ChangeMargin(numericUpDown4, 4);
+                        ChangeMargin(nudTop, 1);
+                        ChangeMargin(nudRight, 2);
+                        ChangeMargin(nudBottom, 3);
+                        ChangeMargin(nudLeft, 4);
                         OnContentEdited();
                         break;
                     }
             }
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void nudTop_ValueChanged(object sender, EventArgs e)
         {
-            ChangeMargin(numericUpDown1, 1);
+            ChangeMargin(nudTop, 1);
             OnContentEdited();
         }
 
-        void ChangeMargin(System.Windows.Forms.NumericUpDown nup, int p)
+        void ChangeMargin(System.Windows.Forms.NumericUpDown nup, int side)
         {
-            switch (p)
+            switch (side)
             {
                 case 1:
                     m_settings.Top = (int)nup.Value;
@@ -227,21 +227,21 @@ namespace InsertVideo
             }
         }
 
-        private void numericUpDown2_ValueChanged(object sender, EventArgs e)
+        private void nudRight_ValueChanged(object sender, EventArgs e)
         {
-            ChangeMargin(numericUpDown2, 2);
+            ChangeMargin(nudRight, 2);
             OnContentEdited();
         }
 
-        private void numericUpDown3_ValueChanged(object sender, EventArgs e)
+        private void nudBottom_ValueChanged(object sender, EventArgs e)
         {
-            ChangeMargin(numericUpDown3, 3);
+            ChangeMargin(nudBottom, 3);
             OnContentEdited();
         }
 
-        private void numericUpDown4_ValueChanged(object sender, EventArgs e)
+        private void nudLeft_ValueChanged(object sender, EventArgs e)
         {
-            ChangeMargin(numericUpDown4, 4);
+            ChangeMargin(nudLeft, 4);
             OnContentEdited();
         }
 

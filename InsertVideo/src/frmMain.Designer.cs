@@ -35,7 +35,7 @@ namespace InsertVideo
 			this.lblTitle = new System.Windows.Forms.Label();
 			this.lblCopy = new System.Windows.Forms.Label();
 			this.linkFeedback = new System.Windows.Forms.LinkLabel();
-			this.linkLabel2 = new System.Windows.Forms.LinkLabel();
+			this.linkBlog = new System.Windows.Forms.LinkLabel();
 			this.lblVideoSize = new System.Windows.Forms.Label();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.label1 = new System.Windows.Forms.Label();
@@ -228,16 +228,16 @@ namespace InsertVideo
 			this.linkFeedback.Text = "Send Feedback...";
 			this.linkFeedback.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkFeedback_LinkClicked);
 			// 
-			// linkLabel2
+			// linkBlog
 			// 
-			this.linkLabel2.AutoSize = true;
-			this.linkLabel2.Location = new System.Drawing.Point(25, 419);
-			this.linkLabel2.Name = "linkLabel2";
-			this.linkLabel2.Size = new System.Drawing.Size(65, 13);
-			this.linkLabel2.TabIndex = 6;
-			this.linkLabel2.TabStop = true;
-			this.linkLabel2.Text = "Visit my blog";
-			this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
+			this.linkBlog.AutoSize = true;
+			this.linkBlog.Location = new System.Drawing.Point(25, 419);
+			this.linkBlog.Name = "linkBlog";
+			this.linkBlog.Size = new System.Drawing.Size(65, 13);
+			this.linkBlog.TabIndex = 6;
+			this.linkBlog.TabStop = true;
+			this.linkBlog.Text = "Visit my blog";
+			this.linkBlog.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkBlog_LinkClicked);
 			// 
 			// lblVideoSize
 			// 
@@ -292,7 +292,7 @@ namespace InsertVideo
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.lblVideoSize);
-			this.Controls.Add(this.linkLabel2);
+			this.Controls.Add(this.linkBlog);
 			this.Controls.Add(this.linkFeedback);
 			this.Controls.Add(this.lblCopy);
 			this.Controls.Add(this.lblTitle);
@@ -331,7 +331,7 @@ namespace InsertVideo
 		private System.Windows.Forms.Label lblTitle;
 		private System.Windows.Forms.Label lblCopy;
 		private System.Windows.Forms.LinkLabel linkFeedback;
-		private System.Windows.Forms.LinkLabel linkLabel2;
+		private System.Windows.Forms.LinkLabel linkBlog;
 		private System.Windows.Forms.CheckBox chOpenNewWindow;
 		private System.Windows.Forms.Label lblVideoSize;
 		private System.Windows.Forms.CheckBox chTransparent;

@@ -59,7 +59,7 @@ namespace InsertVideo
 			emailprocess.Start();
 		}
 
-		private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void linkBlog_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			Process siteprocess = new Process();
 			siteprocess.StartInfo.UseShellExecute = true;
