@@ -14,12 +14,10 @@ namespace InsertVideo
 		AssemblyInfo ai = new AssemblyInfo();
 		string novideo = "<html><body><p>No video loaded</p></body></html>";
 		string code = "";
+        VideoSettings _settings;
+		GetVideoCode vc;
 		#endregion
 
-        #region Variables
-        VideoSettings _settings;
-		#endregion
-		MelriVo.Common.GetVideoCode vc;
 		public frmMain(VideoSettings settings)
 		{
 			InitializeComponent();
@@ -36,11 +34,10 @@ namespace InsertVideo
 		#region Helper Methods
 		private void setSettings()
 		{
-			int op = _settings.DefaultOption;
 			// DefaultOption must be 0 to 2, or setting SelectedIndex throws. Setting it also runs
 			// cbOptions_SelectedIndexChanged, which only toggles checkboxes, so vc need not exist
 			// yet.
-			cbOptions.SelectedIndex = op;
+			cbOptions.SelectedIndex = _settings.DefaultOption;
 			chPreview.Checked = _settings.Preview;
 			chOpenNewWindow.Checked = _settings.OpenNew;
 			chTransparent.Checked = _settings.Transparency;
